@@ -1,0 +1,20 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class Ending : MonoBehaviour {
+	
+	public void Start () {
+		Screamer1.enabled = false;
+	}
+	
+	public IEnumerator OnTriggerEnter () {
+		audio.PlayOneShot(EndingVoice);
+		// Wait 15.5 seconds for the voice line before the screamer shows.
+		yield return new WaitForSeconds(15.5f);
+		Screamer1.enabled = true;
+		audio.PlayOneShot(Sound);
+		yield return new WaitForSeconds(2.5f);
+		Application.LoadLevel(2);
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class Jumpscare2 : MonoBehaviour {
+	
+	public void Start () {
+		Girl.SetActive(false);
+	}
+	
+	public IEnumerator OnTriggerEnter () {
+		if (hasPlayed == false) {
+			Girl.SetActive(true);
+			audio.PlayOneShot(Sound);
+			
+			// The girl flashes for 0.6 seconds before hiding for good.
+			yield return new WaitForSeconds(0.6f);
+			
+			Girl.SetActive(false);
+			hasPlayed = true;
+		}
+	}
+}

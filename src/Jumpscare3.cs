@@ -1,0 +1,24 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class Jumpscare3 : MonoBehaviour {
+	
+	public void Start() {
+		Girl.SetActive(true);
+		Ghost.SetActive(false);
+	}
+	
+	public IEnumerator OnTriggerEnter() {
+		if (hasPlayed == false) {
+			Girl.SetActive(false);
+			Ghost.SetActive(true);
+			audio.PlayOneShot(Sound);
+			
+			// The ghost shows for 1.5 seconds before level 1 loads and replaces this scene.
+			yield return new WaitForSeconds(1.5f);
+			
+			Application.LoadLevel(1);
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class Voice1 : MonoBehaviour {
+	
+	public void Start () {
+		Wall.SetActive(false);
+		Objectives.enabled = false;
+		Voice2.enabled = false;
+	}
+	
+	public IEnumerator OnTriggerEnter () {
+		if (hasPlayed == false) {
+			audio.PlayOneShot(Sound);
+			// Set before the waits so re-entering during the sequence cannot start it again.
+			hasPlayed = true;
+			
+			Wall.SetActive(true);
+			
+			yield return new WaitForSeconds(5);
+			
+			Objectives.enabled = true;
+			
+			yield return new WaitForSeconds(4);
+			
+			Objectives.enabled = false;
+			Voice2.enabled = true;
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class Voice2 : MonoBehaviour {
+	
+	public void Start () {
+		Objectives.enabled = false;
+		BlockWay.enabled = true;	
+	}
+	
+	public IEnumerator OnTriggerEnter () {
+		if (hasPlayed == false) {
+			audio.PlayOneShot(Sound);
+			hasPlayed = true;
+			
+			// The way unblocks with the prompt 12 seconds in; the prompt clears 4 seconds later.
+			yield return new WaitForSeconds(12);
+			
+			Objectives.enabled = true;
+			BlockWay.enabled = false;
+
+			yield return new WaitForSeconds(4);
+			
+			Objectives.enabled = false;
+		}
+	}
+}

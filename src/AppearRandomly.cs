@@ -3,6 +3,8 @@ using System.Collections;
 
 [System.Serializable]
 public partial class AppearRandomly : MonoBehaviour {
+	public GUITexture Picture1, Picture2, Picture3;
+	public AudioClip Sound, Sound1;
 	
 	/// <summary>
 	/// Pictures 1 and 2 flash for half a second at 6 and 11.5 seconds; picture 3 holds 2 seconds

@@ -3,6 +3,8 @@ using System.Collections;
 
 [System.Serializable]
 public partial class Ending : MonoBehaviour {
+	public GUITexture Screamer1;
+	public AudioClip EndingVoice, Sound;
 	
 	public void Start () {
 		Screamer1.enabled = false;

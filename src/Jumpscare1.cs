@@ -2,6 +2,10 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Jumpscare1 : MonoBehaviour {
+	public GameObject Girl, Ghost;
+	public Collider Block, Block1, Block2, BlockWay1, BlockWay2;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start () {
 		Girl.SetActive(true);

@@ -3,6 +3,9 @@ using System.Collections;
 
 [System.Serializable]
 public partial class Jumpscare2 : MonoBehaviour {
+	public GameObject Girl;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start () {
 		Girl.SetActive(false);

@@ -3,6 +3,9 @@ using System.Collections;
 
 [System.Serializable]
 public partial class Jumpscare3 : MonoBehaviour {
+	public GameObject Girl, Ghost;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start() {
 		Girl.SetActive(true);

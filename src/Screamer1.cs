@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Screamer1 : MonoBehaviour {
+	public GUITexture Screamer;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start () {
 		Screamer.enabled = false;

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Thunder : MonoBehaviour {
+	public float minTime, threshold;
+	private int lastTime;
 
 	public Thunder () {
 		minTime = 0.5f;

@@ -3,6 +3,11 @@ using System.Collections;
 
 [System.Serializable]
 public partial class Voice1 : MonoBehaviour {
+	public GameObject Wall;
+	public GUITexture Objectives;
+	public Voice2 Voice2;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start () {
 		Wall.SetActive(false);

@@ -3,6 +3,10 @@ using System.Collections;
 
 [System.Serializable]
 public partial class Voice2 : MonoBehaviour {
+	public GUITexture Objectives;
+	public Collider BlockWay;
+	public AudioClip Sound;
+	public bool hasPlayed;
 	
 	public void Start () {
 		Objectives.enabled = false;

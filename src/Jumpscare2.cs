@@ -15,12 +15,12 @@ public partial class Jumpscare2 : MonoBehaviour {
 		if (hasPlayed == false) {
 			Girl.SetActive(true);
 			audio.PlayOneShot(Sound);
+			hasPlayed = true;
 			
 			// The girl flashes for 0.6 seconds before hiding for good.
 			yield return new WaitForSeconds(0.6f);
 			
 			Girl.SetActive(false);
-			hasPlayed = true;
 		}
 	}
 }

@@ -17,6 +17,7 @@ public partial class Jumpscare3 : MonoBehaviour {
 			Girl.SetActive(false);
 			Ghost.SetActive(true);
 			audio.PlayOneShot(Sound);
+			hasPlayed = true;
 			
 			// The ghost shows for 1.5 seconds before level 1 loads and replaces this scene.
 			yield return new WaitForSeconds(1.5f);

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class Thunder : MonoBehaviour {
 	public float minTime, threshold;
-	private int lastTime;
+	private float lastTime;
 
 	public Thunder () {
 		minTime = 0.5f;
@@ -18,9 +18,9 @@ public partial class Thunder : MonoBehaviour {
 			} else {
 				light.enabled = false;
 			}
+			
+			// Save the time for the next operation
+			lastTime = Time.time;
 		}
-		
-		// Save the time for the next operation
-		lastTime = (int)Time.time;
 	}
 }

@@ -38,6 +38,7 @@ public class ScriptTests {
 	public void EndingPlaysTheVoiceThenTheScreamerThenLoadsLevel2 () {
 		Play.Load<Ending>();
 		Enter();
+		Enter();
 		Play.Run(30);
 		Saw("0.0 Screamer1 disappears", "1.0 EndingVoice plays",
 			"16.5 Screamer1 appears", "16.5 Sound plays", "19.0 level 2 loads");
@@ -59,7 +60,8 @@ public class ScriptTests {
 	public void Jumpscare2FlashesTheGirlOnlyOnce () {
 		Play.Load<Jumpscare2>();
 		Enter();
-		Enter();
+		Play.Run(0.3f);
+		Play.Send("OnTriggerEnter");
 		Play.Run(1);
 		Saw("0.0 Girl disappears", "1.0 Girl appears", "1.0 Sound plays", "1.6 Girl disappears");
 	}
@@ -67,6 +69,7 @@ public class ScriptTests {
 	[Fact]
 	public void Jumpscare3ShowsTheGhostThenLoadsLevel1 () {
 		Play.Load<Jumpscare3>();
+		Enter();
 		Enter();
 		Play.Run(30);
 		Saw("0.0 Ghost disappears", "1.0 Girl disappears", "1.0 Ghost appears", "1.0 Sound plays",
@@ -99,7 +102,9 @@ public class ScriptTests {
 		Play.Run(0.1f);
 		Assert.True(script.light.enabled);
 		script.threshold = 1;
-		Play.Run(0.1f);
+		Play.Run(0.4f);
+		Assert.True(script.light.enabled);
+		Play.Run(0.2f);
 		Assert.False(script.light.enabled);
 	}
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class AppearRandomly : MonoBehaviour {
+public class AppearRandomly : MonoBehaviour {
 	public GUITexture Picture1, Picture2, Picture3;
 	public AudioClip Sound, Sound1;
 	

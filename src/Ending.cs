@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class Ending : MonoBehaviour {
+public class Ending : MonoBehaviour {
 	public GUITexture Screamer1;
 	public AudioClip EndingVoice, Sound;
 	public bool hasPlayed;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class Jumpscare1 : MonoBehaviour {
+public class Jumpscare1 : MonoBehaviour {
 	public GameObject Girl, Ghost;
 	public Collider Block, Block1, Block2, BlockWay1, BlockWay2;
 	public AudioClip Sound;

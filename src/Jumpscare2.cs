@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class Jumpscare2 : MonoBehaviour {
+public class Jumpscare2 : MonoBehaviour {
 	public GameObject Girl;
 	public AudioClip Sound;
 	public bool hasPlayed;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class Jumpscare3 : MonoBehaviour {
+public class Jumpscare3 : MonoBehaviour {
 	public GameObject Girl, Ghost;
 	public AudioClip Sound;
 	public bool hasPlayed;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class Screamer1 : MonoBehaviour {
+public class Screamer1 : MonoBehaviour {
 	public GUITexture Screamer;
 	public AudioClip Sound;
 	public bool hasPlayed;

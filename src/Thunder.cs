@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class Thunder : MonoBehaviour {
+public class Thunder : MonoBehaviour {
 	public float minTime, threshold;
 	private float lastTime;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class Voice1 : MonoBehaviour {
+public class Voice1 : MonoBehaviour {
 	public GameObject Wall;
 	public GUITexture Objectives;
 	public Voice2 Voice2;

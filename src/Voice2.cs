@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public partial class Voice2 : MonoBehaviour {
+public class Voice2 : MonoBehaviour {
 	public GUITexture Objectives;
 	public Collider BlockWay;
 	public AudioClip Sound;
